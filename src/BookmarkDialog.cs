@@ -41,13 +41,19 @@ namespace Westwind.valraZo.Forms
 
         private void BookmarkDialog_Load(object sender, System.EventArgs e)
         {
+            txtLabel.Text = LinkText;
+            comboBox1.Text = Topic;
+            txtAnchor.Text = AnchorLink;
+            chkAnchor.Checked = !string.IsNullOrEmpty(AnchorLink);
         }
 
         private void btnOk_Click(object sender, System.EventArgs e)
         {
-            // btnOk sets no DialogResult, so ShowDialog still returns Cancel after this Close;
-            // callers must read IsCancelled instead.
+            Topic = comboBox1.Text;
+            LinkText = chkUseTopicName.Checked ? Topic : txtLabel.Text;
+            AnchorLink = chkAnchor.Checked ? txtAnchor.Text : string.Empty;
             IsCancelled = false;
+            DialogResult = DialogResult.OK;
             Close();
 
         }

@@ -62,5 +62,58 @@ namespace Westwind.valraZo.Forms.Tests
             Assert.Equal("Intro", dialog.LinkText);
             Assert.Equal("top", dialog.AnchorLink);
         }
+
+        [Fact]
+        public void OkShowsTheCallersValuesAndReturnsWhatWasTyped()
+        {
+            var dialog = new BookmarkDialog { Topic = "intro", LinkText = "Intro", AnchorLink = "top" };
+            string shown = null;
+
+            DialogResult result = Run(dialog, c =>
+            {
+                shown = string.Join("|", c["comboBox1"].Text, c["txtLabel"].Text, c["txtAnchor"].Text, c["txtAnchor"].Enabled);
+                c["comboBox1"].Text = "setup";
+                c["txtLabel"].Text = "Setting up";
+                Click(c, "btnOk");
+            });
+
+            Assert.Equal("intro|Intro|top|True", shown);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.False(dialog.IsCancelled);
+            Assert.Equal("setup", dialog.Topic);
+            Assert.Equal("Setting up", dialog.LinkText);
+            Assert.Equal("top", dialog.AnchorLink);
+        }
+
+        [Fact]
+        public void AnchorComesBackOnlyWhenItsBoxIsChecked()
+        {
+            var checkedDialog = new BookmarkDialog();
+            bool enabled = false;
+            Run(checkedDialog, c =>
+            {
+                ((CheckBox)c["chkAnchor"]).Checked = true;
+                enabled = c["txtAnchor"].Enabled;
+                c["txtAnchor"].Text = "section";
+                Click(c, "btnOk");
+            });
+
+            var uncheckedDialog = new BookmarkDialog { AnchorLink = "top" };
+            Run(uncheckedDialog, c => { ((CheckBox)c["chkAnchor"]).Checked = false; Click(c, "btnOk"); });
+
+            Assert.True(enabled);
+            Assert.Equal("section", checkedDialog.AnchorLink);
+            Assert.Equal(string.Empty, uncheckedDialog.AnchorLink);
+        }
+
+        [Fact]
+        public void UseTopicNameMakesTheTopicTheLinkText()
+        {
+            var dialog = new BookmarkDialog { Topic = "intro", LinkText = "Intro" };
+
+            Run(dialog, c => { ((CheckBox)c["chkUseTopicName"]).Checked = true; c["comboBox1"].Text = "setup"; Click(c, "btnOk"); });
+
+            Assert.Equal("setup", dialog.LinkText);
+        }
     }
 }
