@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Westwind.valraZo.Forms;
 using Xunit;
 
 
@@ -39,7 +38,8 @@ namespace Westwind.valraZo.Forms.Tests
         public void OpensOwnedByHostHandleWithItsPicture()
         {
             var dialog = new BookmarkDialog();
-            object image = null; Form owner = null;
+            object image = null;
+            Form owner = null;
 
             DialogResult result = Run(dialog, c => { image = ((PictureBox)c["pictureBox1"]).Image; owner = dialog.Owner; dialog.Close(); });
 
