@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Westwind.valraZo.Forms;
 
 
 namespace Westwind.valraZo.Forms.Example
